@@ -97,6 +97,14 @@ namespace ConfigWizard
             item.SubItems.Add(config.strSubMask);
             lstvw_Summary.Items.Add(item);
 
+            // The hidden rich text box holds the same rows for printing, a name and its value on
+            // each line.
+            richTextBox.Clear();
+            foreach (ListViewItem row in lstvw_Summary.Items)
+            {
+                richTextBox.AppendText(row.SubItems[0].Text + "  " + row.SubItems[1].Text + "\n");
+            }
+
             lstvw_Summary.Columns["ConfigName"].Width = 200;
             // A width of -2 sizes the last column to fill the remaining width of the list view.
             lstvw_Summary.Columns["ConfigData"].Width = -2;
@@ -104,8 +112,8 @@ namespace ConfigWizard
 
         private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            // Only the hidden rich text box is printed, not the list view; nothing shown here
-            // fills it.
+            // Only the hidden rich text box is printed, not the list view; InputData fills it with
+            // the rows that the list view shows.
             e.Graphics.DrawString(richTextBox.Text
                 , new Font("Arial", 10, FontStyle.Regular), Brushes.Black, 50, 125);
         }

@@ -16,5 +16,17 @@ namespace ConfigWizard.Properties {
                 return defaultInstance;
             }
         }
+        
+        /// <summary>
+        /// 查找模块时广播的地址
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string BroadcastAddress {
+            get {
+                return ((string)(this["BroadcastAddress"]));
+            }
+        }
     }
 }
