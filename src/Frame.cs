@@ -183,7 +183,7 @@ namespace ConfigWizard
         /// Sends one datagram to the module and returns its answer; throws SocketException when
         /// none comes within ReplyTimeOut.
         /// </summary>
-        private static byte[] Exchange(IPAddress address, byte[] request)
+        internal static byte[] Exchange(IPAddress address, byte[] request)
         {
             using (UdpClient client = new UdpClient())
             {

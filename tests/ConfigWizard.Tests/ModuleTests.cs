@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using ConfigWizard.Native;
@@ -37,13 +36,7 @@ namespace ConfigWizard.Tests
         /// </summary>
         private static byte[] Get(string address)
         {
-            using (UdpClient client = new UdpClient())
-            {
-                client.Client.ReceiveTimeout = 2000;
-                client.Send(Encoding.ASCII.GetBytes("<GET>"), 5, new IPEndPoint(IPAddress.Parse(address), Frame.ModulePort));
-                IPEndPoint from = null;
-                return client.Receive(ref from);
-            }
+            return Frame.Exchange(IPAddress.Parse(address), Encoding.ASCII.GetBytes("<GET>"));
         }
 
         /// <summary>
