@@ -88,11 +88,16 @@ namespace ConfigWizard
         }
 
         /// <summary>
-        /// Reached on success, cancellation and exception alike.
+        /// Reached on success, cancellation and exception alike; an exception from doWork is
+        /// shown before the dialog closes.
         /// </summary>
         void backWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _timerOutTimer.Stop();
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message);
+            }
             this.Close();
         }
 

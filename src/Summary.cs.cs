@@ -114,8 +114,11 @@ namespace ConfigWizard
         {
             // Only the hidden rich text box is printed, not the list view; InputData fills it with
             // the rows that the list view shows.
-            e.Graphics.DrawString(richTextBox.Text
-                , new Font("Arial", 10, FontStyle.Regular), Brushes.Black, 50, 125);
+            using (Font font = new Font("Arial", 10, FontStyle.Regular))
+            {
+                e.Graphics.DrawString(richTextBox.Text
+                    , font, Brushes.Black, 50, 125);
+            }
         }
 
         public void PrintText()
@@ -129,6 +132,7 @@ namespace ConfigWizard
             {
                 printDocument1.Print();
             }
+            printDialog1.Dispose();
         }
 
     }

@@ -214,7 +214,9 @@ namespace ConfigWizard
 
         private void btn_BrowseIP_Click(object sender, EventArgs e)
         {
-            // Clearing first means a browse shows only modules found by this search.
+            // Clearing first means a browse shows only modules found by this search; the selection
+            // is dropped before, so that no module stays chosen if this search finds none.
+            IPlst.SelectedIndex = -1;
             _IPList.Clear();
             ProcessPending pp = new ProcessPending(_frame.BrowseOnline, null, WorkType.Browse);
             pp.ShowDialog();
@@ -231,9 +233,14 @@ namespace ConfigWizard
         private void IPlst_SelectedIndexChanged(object sender, EventArgs e)
         {
             curEMDevice = IPlst.SelectedItem as OnlineDevice;
-            // The selection becomes null when the list is cleared or emptied; the controls then
-            // keep their previous state.
-            if (curEMDevice == null) return;
+            // The selection becomes null when the list is cleared or emptied; with no device,
+            // run and configure are turned off.
+            if (curEMDevice == null)
+            {
+                this.btn_Start.Enabled = false;
+                this.btn_Stop.Enabled = false;
+                return;
+            }
             this.ipEditBox_IP.Text = curEMDevice.IPAddress;
             if (curEMDevice.EMStatus == DeviceStatus.Config)
             {

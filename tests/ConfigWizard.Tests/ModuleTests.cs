@@ -97,6 +97,17 @@ namespace ConfigWizard.Tests
         }
 
         [Fact]
+        public void SearchFindingNothingTurnsRunAndConfigureOff()
+        {
+            Browse();
+            Select("127.0.0.2");
+            modules.Dispose();
+            Browse();
+            Assert.False(Ui.Find<Button>(frame, "btn_Start").Enabled);
+            Assert.False(Ui.Find<Button>(frame, "btn_Stop").Enabled);
+        }
+
+        [Fact]
         public void NoAnswerGivesFalse()
         {
             DoWorkEventArgs e = Address("127.0.0.9");
