@@ -16,8 +16,8 @@ namespace ConfigWizard
 
             // Runs after InitializeComponent, so the designer's 500 minimum becomes 10 while its
             // initial value of 500 stays; the range is now 10 to 9999.
-            numeric_ResTimeOut.Minimum = 10;
-            numeric_ResTimeOut.Maximum = 9999;
+            numeric_ResTimeOut.Minimum = DataContainer.MinRespTimeOut;
+            numeric_ResTimeOut.Maximum = DataContainer.MaxRespTimeOut;
 
             InitLocalString();
             this.config = Data;
@@ -52,7 +52,7 @@ namespace ConfigWizard
             // throws ArgumentOutOfRangeException.
             this.comboBox_Parity.SelectedIndex = (int)this.config.ParityValue;
             // Throws ArgumentOutOfRangeException if RespTimeOut is outside 10 to 9999.
-            this.numeric_ResTimeOut.Value = (decimal)this.config.RespTimeOut;
+            this.numeric_ResTimeOut.Value = this.config.RespTimeOut;
 
             // The byte array must hold 4 or 16 bytes, or the constructor throws.
             IPAddress ip = new IPAddress(config.LocalIP);
