@@ -389,8 +389,7 @@ namespace ConfigWizard
         public byte[] ExportToNet(bool GotoRun)
         {
             int i = 0;
-            byte[] AllData = null;
-            AllData = new byte[28];
+            byte[] AllData = new byte[28];
             AllData[i++] = 0x3C;//<
             AllData[i++] = 0x50;//P
             AllData[i++] = 0x4F;//O
@@ -416,17 +415,17 @@ namespace ConfigWizard
             AllData[i++] = GateWay[2];
             AllData[i++] = GateWay[3];
             // Is 0 when the serial settings match none of the supported combinations.
-            AllData[i++] = (byte)this.ModbusConfig;
+            AllData[i++] = this.ModbusConfig;
             // Big-endian, so 2000 is sent as 0x07, 0xD0. Values above 65535 lose their upper bits.
             AllData[i++] = (byte)((this.RespTimeOut >> 8) & 0xFF);// Hi
             AllData[i++] = (byte)(this.RespTimeOut & 0xFF);// Lo
             if (GotoRun)
             {
-                AllData[i++] = (byte)1;// 进入运行
+                AllData[i++] = 1;// 进入运行
             }
             else
             {
-                AllData[i++] = (byte)0;
+                AllData[i++] = 0;
             }
             return AllData;
         }
@@ -639,7 +638,7 @@ namespace ConfigWizard
                 }
                 catch (Exception)
                 {
-                    strError = Properties.Resources.ReadFail; ;
+                    strError = Properties.Resources.ReadFail;
                 }
                 finally
                 {
@@ -655,7 +654,7 @@ namespace ConfigWizard
             }
             else
             {
-                strError = Properties.Resources.FileNotExist; ;
+                strError = Properties.Resources.FileNotExist;
             }
             return strError;
         }
