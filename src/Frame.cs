@@ -152,14 +152,14 @@ namespace ConfigWizard
             string error = GetPageData(summary);
             if (error == null)
             {
-                SaveFileDialog x = new SaveFileDialog();
-                x.Filter = "Configuration File|*.emc";
-                x.RestoreDirectory = true;
-                if (x.ShowDialog() != DialogResult.OK)
+                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                saveFileDialog.Filter = "Configuration File|*.emc";
+                saveFileDialog.RestoreDirectory = true;
+                if (saveFileDialog.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                error = config.Export(x.FileName);
+                error = config.Export(saveFileDialog.FileName);
             }
             if (error != null)
             {

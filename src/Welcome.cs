@@ -94,7 +94,6 @@ namespace ConfigWizard
 
         public override string OutputData()
         {
-            string remarks=null;
             // Expects exactly four dot-separated decimal parts; Convert.ToByte throws on a part
             // over 255 or non-numeric, and a missing part throws an index error.
             string[] temp = LocalIP.Split('.');
@@ -102,7 +101,7 @@ namespace ConfigWizard
             config.OldLocalIP[1] = Convert.ToByte(temp[1]);
             config.OldLocalIP[2] = Convert.ToByte(temp[2]);
             config.OldLocalIP[3] = Convert.ToByte(temp[3]);
-            return remarks;
+            return null;
         }
 
         private void radio_Edit_CheckedChanged(object sender, EventArgs e)
@@ -118,20 +117,18 @@ namespace ConfigWizard
 
         private void btn_browse_Click(object sender, EventArgs e)
         {
-            OpenFileDialog x = new OpenFileDialog();
-            x.Filter = "Configuration File|*.emc";
-            x.RestoreDirectory = true;
-            if (x.ShowDialog() == DialogResult.OK)
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "Configuration File|*.emc";
+            openFileDialog.RestoreDirectory = true;
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.textBox_Path.Text = x.FileName;
+                this.textBox_Path.Text = openFileDialog.FileName;
             }
         }
 
         public string LoadData()
         {
-            string remarks;
-            remarks = config.Import(textBox_Path.Text);
-            return remarks;
+            return config.Import(textBox_Path.Text);
         }
 
         private void radio_New_CheckedChanged(object sender, EventArgs e)
