@@ -96,25 +96,25 @@ namespace ConfigWizard
                 this.config.RespTimeOut = Convert.ToInt32(this.numeric_ResTimeOut.Value);
 
                 IPAddress ip = IPAddress.Parse(ipEdit_IP.Text);
-                byte[] btSec = ip.GetAddressBytes();
-                config.LocalIP[0] = btSec[0];
-                config.LocalIP[1] = btSec[1];
-                config.LocalIP[2] = btSec[2];
-                config.LocalIP[3] = btSec[3];
+                byte[] addressBytes = ip.GetAddressBytes();
+                config.LocalIP[0] = addressBytes[0];
+                config.LocalIP[1] = addressBytes[1];
+                config.LocalIP[2] = addressBytes[2];
+                config.LocalIP[3] = addressBytes[3];
 
                 ip = IPAddress.Parse(this.ipEditBox_Gateway.Text);
-                btSec = ip.GetAddressBytes();
-                config.GateWay[0] = btSec[0];
-                config.GateWay[1] = btSec[1];
-                config.GateWay[2] = btSec[2];
-                config.GateWay[3] = btSec[3];
+                addressBytes = ip.GetAddressBytes();
+                config.GateWay[0] = addressBytes[0];
+                config.GateWay[1] = addressBytes[1];
+                config.GateWay[2] = addressBytes[2];
+                config.GateWay[3] = addressBytes[3];
 
                 ip = IPAddress.Parse(ipEditBox_submask.Text);
-                btSec = ip.GetAddressBytes();
-                config.SubMask[0] = btSec[0];
-                config.SubMask[1] = btSec[1];
-                config.SubMask[2] = btSec[2];
-                config.SubMask[3] = btSec[3];
+                addressBytes = ip.GetAddressBytes();
+                config.SubMask[0] = addressBytes[0];
+                config.SubMask[1] = addressBytes[1];
+                config.SubMask[2] = addressBytes[2];
+                config.SubMask[3] = addressBytes[3];
 
             }
             catch (Exception)

@@ -26,13 +26,13 @@ namespace ConfigWizard
             // Parse throws on text that is not a valid address, so the page cannot be left with a
             // malformed module IP in the box.
             IPAddress ip=IPAddress.Parse(ipEditBox_Import.Text);
-            byte[] temp=ip.GetAddressBytes();
+            byte[] addressBytes=ip.GetAddressBytes();
             // Only the first four bytes are copied; an IPv6 text would parse but its remaining
             // bytes are dropped.
-            config.OldLocalIP[0] = temp[0];
-            config.OldLocalIP[1] = temp[1];
-            config.OldLocalIP[2] = temp[2];
-            config.OldLocalIP[3] = temp[3];
+            config.OldLocalIP[0] = addressBytes[0];
+            config.OldLocalIP[1] = addressBytes[1];
+            config.OldLocalIP[2] = addressBytes[2];
+            config.OldLocalIP[3] = addressBytes[3];
             return null;
         }
 

@@ -96,11 +96,11 @@ namespace ConfigWizard
         {
             // Expects exactly four dot-separated decimal parts; Convert.ToByte throws on a part
             // over 255 or non-numeric, and a missing part throws an index error.
-            string[] temp = LocalIP.Split('.');
-            config.OldLocalIP[0] = Convert.ToByte(temp[0]);
-            config.OldLocalIP[1] = Convert.ToByte(temp[1]);
-            config.OldLocalIP[2] = Convert.ToByte(temp[2]);
-            config.OldLocalIP[3] = Convert.ToByte(temp[3]);
+            string[] parts = LocalIP.Split('.');
+            config.OldLocalIP[0] = Convert.ToByte(parts[0]);
+            config.OldLocalIP[1] = Convert.ToByte(parts[1]);
+            config.OldLocalIP[2] = Convert.ToByte(parts[2]);
+            config.OldLocalIP[3] = Convert.ToByte(parts[3]);
             return null;
         }
 
